@@ -50,7 +50,7 @@ namespace WpfApplication1
                             con.Close();
                             if (dt.Rows[0][0].ToString() == "1")
                             {
-                                int value = UpdateActivation(db.GetMACAddress().ToString(), "iCleanerPro",dt.Rows[0][2].ToString());
+                                int value = UpdateActivation(Helper.WindowsVersion.GetMac().ToString(), "iCleanerPro",dt.Rows[0][2].ToString());
                                 if (value > 0)
                                 {
                                     MessageBox.Show("iCleaner Pro activated successfully.", "Activated", MessageBoxButton.OK, MessageBoxImage.Asterisk);
