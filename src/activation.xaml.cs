@@ -95,7 +95,7 @@ namespace WpfApplication1
             string msg = "";
             try
             {
-                con = new MySqlConnection("Data Source=license-db.example; database=icleaner;User ID=icleaner;Password=YOUR_DB_PASSWORD");
+                con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["icleaner"].ConnectionString);
                 con.Open();
                 return msg;
             }
