@@ -39,49 +39,49 @@ namespace WpfApplication1.QuanoRa
 
         public int TempCount()
         {
-            return CountFiles(Path.GetTempPath(), "*");
+            return CountFiles(Path.GetTempPath());
         }
 
         public int DownloadItems()
         {
-            return CountFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads"), "*");
+            return CountFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads"));
         }
 
         public int IeCacheCount()
         {
-            return CountFiles(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache), "*");
+            return CountFiles(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache));
         }
 
         public int IeCookiesCount()
         {
-            return CountFiles(Environment.GetFolderPath(Environment.SpecialFolder.Cookies), "*");
+            return CountFiles(Environment.GetFolderPath(Environment.SpecialFolder.Cookies));
         }
 
         public int IeHistry()
         {
-            return CountFiles(Environment.GetFolderPath(Environment.SpecialFolder.History), "*");
+            return CountFiles(Environment.GetFolderPath(Environment.SpecialFolder.History));
         }
 
         public int CacheCount()
         {
-            return CountFiles(Path.Combine(ChromeDefault, "Cache"), "*");
+            return CountFiles(Path.Combine(ChromeDefault, "Cache"));
         }
 
         public int SessionCount()
         {
-            return CountFiles(Path.Combine(ChromeDefault, "Sessions"), "*");
+            return CountFiles(Path.Combine(ChromeDefault, "Sessions"));
         }
 
         public int HistoryCount()
         {
-            return CountFiles(ChromeDefault, "History*");
+            return CountFiles(ChromeDefault, "History*", false);
         }
 
         /// <summary>
-        /// The files under folder whose names match pattern, its subfolders included; a subfolder
-        /// that can't be read is skipped.
+        /// The files in folder whose names match pattern, and with subfolders those under it too; a
+        /// subfolder that can't be read is skipped.
         /// </summary>
-        static int CountFiles(string folder, string pattern)
+        static int CountFiles(string folder, string pattern = "*", bool subfolders = true)
         {
             int count = 0;
             try
@@ -91,9 +91,12 @@ namespace WpfApplication1.QuanoRa
                     return 0;
                 }
                 count = Directory.GetFiles(folder, pattern).Length;
-                foreach (string sub in Directory.GetDirectories(folder))
+                if (subfolders)
                 {
-                    count += CountFiles(sub, pattern);
+                    foreach (string sub in Directory.GetDirectories(folder))
+                    {
+                        count += CountFiles(sub, pattern);
+                    }
                 }
             }
             catch
