@@ -123,25 +123,25 @@ namespace WpfApplication1.QuanoRa
                 this.prossjunkfiles.Value = 5;
                 this.prossjunkfiles.BarColor = System.Windows.Media.Brushes.Green;
             }
-            else if (junkfilecount > 200 && junkfilecount < 500)
+            else if (junkfilecount >= 200 && junkfilecount < 500)
             {
                 this.prossjunkfiles.Value = 15;
                 this.prossjunkfiles.BarColor = System.Windows.Media.Brushes.SpringGreen;
             }
 
-            else if (junkfilecount > 500 && junkfilecount < 700)
+            else if (junkfilecount >= 500 && junkfilecount < 700)
             {
                 this.prossjunkfiles.Value = 47;
                 this.prossjunkfiles.BarColor = System.Windows.Media.Brushes.YellowGreen;
             }
 
-            else if (junkfilecount > 700 && junkfilecount < 1200)
+            else if (junkfilecount >= 700 && junkfilecount < 1200)
             {
                 this.prossjunkfiles.Value = 69;
                 this.prossjunkfiles.BarColor = System.Windows.Media.Brushes.Gold;
             }
 
-            else if (junkfilecount > 1200)
+            else if (junkfilecount >= 1200)
             {
                 this.prossjunkfiles.Value = 87;
                 this.prossjunkfiles.BarColor = System.Windows.Media.Brushes.Red;
@@ -166,25 +166,25 @@ namespace WpfApplication1.QuanoRa
                 this.prossiedata.Value = 9;
                 this.prossiedata.BarColor = System.Windows.Media.Brushes.Green;
             }
-            else if (iedata > 2000 && iedata < 4000)
+            else if (iedata >= 2000 && iedata < 4000)
             {
                 this.prossiedata.Value = 21;
                 this.prossiedata.BarColor = System.Windows.Media.Brushes.SpringGreen;
             }
 
-            else if (iedata > 4000 && iedata < 7000)
+            else if (iedata >= 4000 && iedata < 7000)
             {
                 this.prossiedata.Value = 58;
                 this.prossiedata.BarColor = System.Windows.Media.Brushes.YellowGreen;
             }
 
-            else if (iedata > 7000 && iedata < 15000)
+            else if (iedata >= 7000 && iedata < 15000)
             {
                 this.prossiedata.Value = 73;
                 this.prossiedata.BarColor = System.Windows.Media.Brushes.Gold;
             }
 
-            else if (iedata > 1500)
+            else if (iedata >= 15000)
             {
                 this.prossiedata.Value = 92;
                 this.prossiedata.BarColor = System.Windows.Media.Brushes.Red;
@@ -208,25 +208,25 @@ namespace WpfApplication1.QuanoRa
                 this.prossbrowserdata.Value = 6;
                 this.prossbrowserdata.BarColor = System.Windows.Media.Brushes.Green;
             }
-            else if (browserdata > 2000 && browserdata < 8000)
+            else if (browserdata >= 2000 && browserdata < 8000)
             {
                 this.prossbrowserdata.Value = 17;
                 this.prossbrowserdata.BarColor = System.Windows.Media.Brushes.SpringGreen;
             }
 
-            else if (browserdata > 8000 && browserdata < 15000)
+            else if (browserdata >= 8000 && browserdata < 15000)
             {
                 this.prossbrowserdata.Value = 43;
                 this.prossbrowserdata.BarColor = System.Windows.Media.Brushes.YellowGreen;
             }
 
-            else if (browserdata > 15000 && browserdata < 30000)
+            else if (browserdata >= 15000 && browserdata < 30000)
             {
                 this.prossbrowserdata.Value = 65;
                 this.prossbrowserdata.BarColor = System.Windows.Media.Brushes.Gold;
             }
 
-            else if (browserdata > 30000)
+            else if (browserdata >= 30000)
             {
                 this.prossbrowserdata.Value = 84;
                 this.prossbrowserdata.BarColor = System.Windows.Media.Brushes.Red;
