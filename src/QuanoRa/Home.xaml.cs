@@ -243,8 +243,8 @@ namespace WpfApplication1.QuanoRa
             {
                 // Both sizes arrive already truncated to whole GB. For example, 120 free out of
                 // 480 total gives a gauge value of 25.
-                double totaldisk = Convert.ToDouble(GetHardSize());
-                double freedisk = Convert.ToDouble(GetHardFreeSize());
+                double totaldisk = GetHardSize();
+                double freedisk = GetHardFreeSize();
                 this.prosspcsecure.Value      = (freedisk / totaldisk) * 100;
                 this.prosspcsecure.BarColor = System.Windows.Media.Brushes.Green;
 
