@@ -14,7 +14,7 @@ namespace WpfApplication1.QuanoRa
     /// </summary>
     public partial class Home : System.Windows.Controls.UserControl
     {
-        int getrecyclebin = 0;
+        int recyclebincount = 0;
         int junkfilecount = 0;
         int iedata = 0;
         int browserdata = 0;
@@ -42,7 +42,7 @@ namespace WpfApplication1.QuanoRa
             Cleaner clean = new Cleaner();
             // Each count is a raw item number. The gauge methods turn it into a fixed gauge value,
             // not a percentage.
-            getrecyclebin = clean.RecyclebinCount();
+            recyclebincount = clean.RecyclebinCount();
 
             int tempcount = clean.TempCount();
             int downloadcount = clean.DownloadItems();
@@ -57,8 +57,8 @@ namespace WpfApplication1.QuanoRa
 
             int SysCahe = clean.CacheCount();
             int sysSession = clean.SessionCount();
-            int sysjumbo = clean.HistoryCount();
-            browserdata = SysCahe + sysSession + sysjumbo;
+            int sysHistory = clean.HistoryCount();
+            browserdata = SysCahe + sysSession + sysHistory;
 
 
         }
@@ -68,38 +68,38 @@ namespace WpfApplication1.QuanoRa
             // The bands are 0 → 1, 1–50 → 7, 51–200 → 25, 201–500 → 56, 501–1000 → 78 and over
             // 1000 → 94. A negative count matches no branch and leaves the gauge as it was. For
             // example, 300 items gives 56 in YellowGreen.
-            if (getrecyclebin==0)
+            if (recyclebincount==0)
             {
                 this.prossrecyclebin.Value     = 1;
                 this.prossrecyclebin.BarColor = System.Windows.Media.Brushes.Green;
             }
-            else if (getrecyclebin > 0 && getrecyclebin<= 50)
+            else if (recyclebincount > 0 && recyclebincount<= 50)
             {
 
                 this.prossrecyclebin.Value = 7;
                 this.prossrecyclebin.BarColor = System.Windows.Media.Brushes.Green;
             }
-            else if (getrecyclebin > 50 && getrecyclebin <= 200)
+            else if (recyclebincount > 50 && recyclebincount <= 200)
             {
                 this.prossrecyclebin.Value = 25;
                 this.prossrecyclebin.BarColor = System.Windows.Media.Brushes.SpringGreen;
             }
 
-            else if (getrecyclebin > 200 && getrecyclebin <= 500)
+            else if (recyclebincount > 200 && recyclebincount <= 500)
             {
 
                 this.prossrecyclebin.Value = 56;
                 this.prossrecyclebin.BarColor = System.Windows.Media.Brushes.YellowGreen;
             }
 
-            else if (getrecyclebin >500 && getrecyclebin <= 1000)
+            else if (recyclebincount >500 && recyclebincount <= 1000)
             {
 
                 this.prossrecyclebin.Value = 78;
                 this.prossrecyclebin.BarColor = System.Windows.Media.Brushes.Gold;
             }
 
-            else if (getrecyclebin > 1000)
+            else if (recyclebincount > 1000)
             {
                 this.prossrecyclebin.Value = 94;
                 this.prossrecyclebin.BarColor = System.Windows.Media.Brushes.Red;
